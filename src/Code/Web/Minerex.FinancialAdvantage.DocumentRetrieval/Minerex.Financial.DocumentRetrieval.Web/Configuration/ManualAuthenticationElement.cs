@@ -1,0 +1,6 @@
+namespace Minerex.Financial.DocumentRetrieval.Web.Configuration
+{
+	public class ManualAuthenticationElement : Provider
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace Minerex.Financial.DocumentRetrieval.Interfaces
+{
+	public interface IWatermarkingProvider
+	{
+	}
+}
