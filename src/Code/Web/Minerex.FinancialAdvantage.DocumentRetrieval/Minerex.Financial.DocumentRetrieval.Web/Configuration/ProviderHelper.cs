@@ -74,7 +74,7 @@ namespace Minerex.Financial.DocumentRetrieval.Web.Configuration
 		/// <returns>watermarking provider</returns>
 		public static IWatermarkingProvider CreateWatermarkingProvider(string contentTypeName)
 		{
-			return (IWatermarkingProvider) Activator.CreateInstance(GetContentTypeProvider(contentTypeName, "WatermarkingProvider"), ContentType.GetContentTypeByName(contentTypeName).DisableWatermarking);
+			return (IWatermarkingProvider) Activator.CreateInstance(GetContentTypeProvider(contentTypeName, "WatermarkingProvider"), new object[] { ContentType.GetContentTypeByName(contentTypeName).DisableWatermarking });
 		}
 
 		private static Type GetContentTypeProvider(string contentTypeName, string providerName)
