@@ -88,15 +88,15 @@ namespace Minerex.Financial.DocumentRetrieval.Web.Configuration
 				//Retrieve the content type from config
 				ContentType contentType = ContentType.GetContentTypeByName(contentTypeName);
 				//retrieve the specified element from the content type provider list
-				var type = contentType.Providers[providerName];
-                if (type == null)
+				var provider = contentType.Providers[providerName];
+                if (provider == null)
 				{
 					throw new System.Configuration.ConfigurationErrorsException(
 					String.Format("Could not locate {0} element for ContentType = \"{1}\" in the Minerex.Financial.DocumentRetrieval configuration section", providerName, contentTypeName));
 				}
 
 				//create the provider from the type attribute
-				providerType = type.Type;
+				providerType = provider.Type;
 				cache.Insert(cacheKey, providerType, null, DateTime.MaxValue, Cache.NoSlidingExpiration, CacheItemPriority.High, null);
 			}
 			return Type.GetType(providerType);
