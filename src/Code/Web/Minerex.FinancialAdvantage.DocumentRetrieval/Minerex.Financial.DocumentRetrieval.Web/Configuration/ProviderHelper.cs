@@ -20,9 +20,9 @@ namespace Minerex.Financial.DocumentRetrieval.Web.Configuration
 			return provider;
 		}
 
-		public static IResourceProvider CreateResourceProvider(string documentType)
+		public static IResourceProvider CreateResourceProvider(string contentTypeName)
 		{
-			return (IResourceProvider)Activator.CreateInstance(GetContentTypeProvider(documentType, "ResourceProvider"));
+			return (IResourceProvider)Activator.CreateInstance(GetContentTypeProvider(contentTypeName, "ResourceProvider"));
 		}
 
 		public static Minerex.Financial.Framework.Security.IAuthenticationProvider CreateManualAuthenticationProvider(string providerName)
