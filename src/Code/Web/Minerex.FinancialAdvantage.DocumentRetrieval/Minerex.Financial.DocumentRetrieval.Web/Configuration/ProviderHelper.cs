@@ -25,7 +25,7 @@ namespace Minerex.Financial.DocumentRetrieval.Web.Configuration
 			return (IResourceProvider)Activator.CreateInstance(GetContentTypeProvider(contentTypeName, "ResourceProvider"));
 		}
 
-		public static Minerex.Financial.Framework.Security.IAuthenticationProvider CreateManualAuthenticationProvider(string providerName)
+		public static IAuthenticationProvider CreateManualAuthenticationProvider(string providerName)
 		{
 			 
 			try
